@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -163,7 +162,7 @@ namespace InkTD
             Images.Add("inkyparticle", Content.Load<Texture2D>(@"Images\Particles\inky"));
             Images.Add("bufftower", Content.Load<Texture2D>(@"Images\Tower\bufftower"));
             Images.Add("damagebuffturret", Content.Load<Texture2D>(@"Images\Tower\buffturret"));
-            Images.Add("circle", Content.Load<Texture2D>(@"Images\Gui\circle"));
+            Images.Add("circle", Content.Load<Texture2D>(@"Images\GUI\circle"));
             Images.Add("speedbufftower", Content.Load<Texture2D>(@"Images\Tower\speedbufftower"));
             Images.Add("speedbuffturret", Content.Load<Texture2D>(@"Images\Tower\speedbuffturret"));
             Images.Add("deskbackground", Content.Load<Texture2D>(@"Images\GUI\deskbackground"));

@@ -40,7 +40,7 @@ namespace InkTD
             // tower centre gives a zero length.
             float alpha = 30 / (_target-source.myPos).Length();
             // Move a little away from the tower so projectile doesn't spawn inside the tower tile
-            initPosition(alpha*_target + source.myPos*(1 - alpha), new Vector2(5, 5));
+            initPosition(alpha*_target + source.myPos.Value*(1 - alpha), new Vector2(5, 5));
 
             // DeepCopy gives each projectile its own effect, so changing its colour does not
             // affect other shots that share the loaded content.

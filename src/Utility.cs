@@ -22,7 +22,7 @@ namespace InkTD
             return c * a;
         }
 
-        public static void DrawTexture(SpriteBatch spriteBatch, Texture2D texture, Vector2 position, Color color, float scale, float alpha, float rotation)
+        public static void DrawTexture(SpriteBatch spriteBatch, Texture2D texture, Vector2 position, Color color, float scale, float alpha, float rotation = 0)
         {
             // The origin is the texture center, so position is where the center lands and rotation
             // and scale pivot there.

@@ -147,7 +147,7 @@ namespace InkTD.Animation
             return anim;
         }
 
-        public AnimatedVal<T> Add(Ref<T> val, float speed, T end, bool over)
+        public AnimatedVal<T> Add(Ref<T> val, float speed, T end, bool over = false)
         {
             if (val.Animation != null && !over)
                 return null;

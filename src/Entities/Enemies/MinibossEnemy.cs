@@ -1,49 +1,40 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using InkTD.Entities.Effects;
 
 namespace InkTD.Entities.Enemies
 {
-    class MinibossEnemy : Enemy
+    /// <summary>
+    /// A tougher enemy with 1200 health. It gives 6 money and moves at speed 1.3.
+    /// </summary>
+    class MinibossEnemy : InkTD.Enemy
     {
-        /// <summary>
-        /// Tied to StrongEnemy so the two scale together: 1200 health.
-        /// </summary>
-        public const int HEALTH = StrongEnemy.HEALTH * 2;
 
+        public const int HEALTH = 1200;
         public MinibossEnemy(SpawnPoint sp, int layer, Vector2 position, List<Vector2> wayPoints)
             : base(sp, layer, position, wayPoints)
         {
-            texture = Game1.Images["enemy" + Utility.random.Next(1, 11)];
-            DrawColor = new Color(0,0,255,255);
+            // Picks one of the textures fast1 to fast10; Next's upper bound of 11 is exclusive.
+            texture = Game1.Images["fast" + Utility.random.Next(1, 11)];
+            this.DrawColor = GameColors.Canaryyellow;
             this.layer = layer;
-
-            size = new Vector2(texture.Width, texture.Height);
-            bounds = makeBounds(myPos, size);
-            // A quarter of the basic enemy speed.
-            movementSpeed = BasicEnemy.SPEED / 4;
-            initHealth(HEALTH);
-            moneyGained = 15;
-            // Immune to poison and similar effects; causeEffect below still adds a cloak to it.
-            immuneToEffects = true;
+            // The size is read from the chosen texture, so the bounds have to be built after the
+            // texture is picked.
+            this.size = new Vector2(texture.Width, texture.Height);
+            this.bounds = this.makeBounds(this.myPos, size);
+            movementSpeed = 1.3f;
+            moneyGained = 6;
+            this.initHealth(HEALTH);
             myType = Wave.EnemyType.MINIBOSS_ENEMY;
+
+
         }
 
-        public override void Update(GameTime time)
+
+        public override void  Update(GameTime time)
         {
             base.Update(time);
         }
 
-        /// <summary>
-        /// Adding "cloak" a second time throws, because Dictionary.Add rejects a duplicate key.
-        /// </summary>
-        public override void causeEffect()
-        {
-            base.causeEffect();
-            CloakingEffect cloak = new CloakingEffect(this);
-            cloak.causeEffect();
-            effects.Add("cloak", cloak);
-        }
     }
 }

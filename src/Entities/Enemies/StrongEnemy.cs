@@ -7,7 +7,7 @@ namespace InkTD.Entities.Enemies
     class StrongEnemy : Enemy
     {
         /// <summary>
-        /// 600 health, twelve times BasicEnemy; MinibossEnemy derives its health from this value.
+        /// 600 health, twelve times BasicEnemy.
         /// </summary>
         public const int HEALTH = 600;
 

@@ -1,39 +1,47 @@
-using InkTD.Entities.Towers;
-using InkTD.Entities.Towers.BuffTowers;
-using Microsoft.Xna.Framework;
+using InkTD;
 using InkTD.Entities.Effects;
+using InkTD.Entities.Towers;
+using Microsoft.Xna.Framework;
 
 namespace InkTD.Entities.Projectiles
 {
+    /// <summary>
+    /// Projectile fired at towers that applies a timed damage boost, or refreshes the boost if the
+    /// tower already has one.
+    /// </summary>
     class DamageBuffProjectile : Projectile
     {
-        private int duration = 6000;
-
-        public DamageBuffProjectile(Tower source, Vector2 _target, float _splash, int _damage, string effectType, int layer, float _rotation) :
-            base(source, _target, _splash, _damage, effectType, layer, _rotation)
+        int duration = 3000;
+        public DamageBuffProjectile(Tower source, Vector2 _target, float _splash, int _damage, string effectType, int layer, float _rotation)
+            : base(source, _target, _splash, _damage, effectType, layer, _rotation)
         {
-            texture = Game1.Images["bullet"];
-            changeColor(GameColors.BarnRed);
-            // Set after the base constructor, so the hit in destroyMe applies this effect to
-            // towers in range instead of enemies.
             targetsTowers = true;
+            texture = Game1.Images["poisonbullet"];
+            changeColor(GameColors.Red);
+            effectType = "damagebuff";
         }
 
-        override public void runEffect(Entity target)
+        /// <summary>
+        /// At most one effect per effect-type key is kept on a target. A second hit resets the
+        /// remaining time to the full duration instead of stacking another effect.
+        /// </summary>
+        public override void runEffect(Entity target)
         {
-            if (!target.effects.ContainsKey(effectType))
+            if (!target.immuneToEffects)
             {
-                // Assumes the source tower is a BuffTower; the buff amount is that tower's damage.
-                Effect activeEffect = new DamageBuffEffect(target, ((BuffTower)this.myTower).damage, duration);
-                activeEffect.causeEffect();
-                target.effects.Add(effectType, activeEffect); 
+                if (!target.effects.ContainsKey(effectType))
+                {
+                    Effect effect = new DamageBuffEffect(target, duration);
+                    // The effect is applied once, here, when it is created. A refresh only changes
+                    // timeLeft and does not apply it again.
+                    effect.causeEffect();
+                    target.effects.Add(effectType, effect);
+                }
+                else
+                {
+                    target.effects[effectType].timeLeft = duration;
+                }
             }
-            else
-            {
-                // A repeat hit refreshes the timer, so buffs never stack.
-                target.effects[effectType].timeLeft = duration;
-            }           
         }
-
     }
 }

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using InkTD.GUI;
 using InkTD.Entities.Projectiles;
 using InkTD.Animation;
-using MonoGame.Primitives2D;
 
 #if NETFX_CORE
 namespace MonoGame.Primitives2D

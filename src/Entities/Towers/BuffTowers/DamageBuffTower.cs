@@ -30,8 +30,8 @@ namespace InkTD.Entities.Towers.BuffTowers
         }
 
         /// <summary>
-        /// The damage passed here is this tower's damage, which the projectile uses as the buff
-        /// amount.
+        /// The projectile multiplies the damage of the tower it hits by four; this tower's own
+        /// damage is not the buff amount.
         /// </summary>
         public override Projectile makeBullet(Vector2 shootingAt, float rotation)
         {

@@ -165,15 +165,17 @@ namespace InkTD
                 enemy.Update(time);
             }
 
-            foreach (Enemy e in enemiesToKillOff.Keys)
+            // Enemies whose burst still runs stay queued for a later update.
+            foreach (Enemy e in enemiesToKillOff.Keys.ToList())
             {
 
                 Enemy toKill = e;
                 if (toKill.deathParticle.ActiveParticlesCount <= 0)
+                {
                     killEnemy(toKill, enemiesToKillOff[toKill]);
+                    enemiesToKillOff.Remove(toKill);
+                }
             }
-
-            enemiesToKillOff.Clear();
         }
 
         public void Draw(SpriteBatch sb)

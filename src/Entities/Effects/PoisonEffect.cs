@@ -24,7 +24,6 @@ namespace InkTD.Entities.Effects
         public override void Update(GameTime gameTime)
         {
             base.Update(gameTime);
-            timeLeft -= gameTime.ElapsedGameTime.Milliseconds;
             // Damage is applied once per update, not scaled by elapsed time, despite the name
             // damagePerMS.
             if (timeLeft > 0)

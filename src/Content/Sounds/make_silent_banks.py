@@ -2,6 +2,7 @@
 """Writes the silent XACT banks AudioManager opens: allsounds.xgs (one category), Wave Bank.xwb
 (one short silent 16-bit PCM wave per cue) and Sound Bank.xsb (one simple cue per name, playing
 its wave). Laid out as MonoGame's AudioEngine, WaveBank and SoundBank read them."""
+import os
 import struct
 
 CUES = ["building1", "building2", "building3", "building4", "building5", "breakglass", "firework",
@@ -52,4 +53,4 @@ def xsb():
     return head + BANK.ljust(64, b"\0") + names + cues + sounds
 
 for name, data in (("allsounds.xgs", xgs()), ("Wave Bank.xwb", xwb()), ("Sound Bank.xsb", xsb())):
-    open(name, "wb").write(data)
+    open(os.path.join(os.path.dirname(os.path.abspath(__file__)), name), "wb").write(data)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 
@@ -87,8 +88,9 @@ namespace InkTD
                     if (keyDowns[k] != 0)
                     {
                         keyDowns[k] = 0;
-                        // Actions run once when the key is released.
-                        foreach (Action a in keyActions[k].Values) a();
+                        // Actions run once when the key is released, from a copy of the table so
+                        // that an action can add or remove actions for the same key.
+                        foreach (Action a in keyActions[k].Values.ToList()) a();
                     }
                 }
             }
@@ -124,8 +126,9 @@ namespace InkTD
             }
 
             // Leave is checked before enter, so moving from one rectangle into another in the same
-            // frame fires the leave before the next enter.
-            foreach (MouseAction m in enterActions.Values)
+            // frame fires the leave before the next enter. A copy is walked, so a callback can add
+            // or remove enter/leave actions.
+            foreach (MouseAction m in enterActions.Values.ToList())
             {
                 if (m.entered)
                 {

@@ -175,11 +175,11 @@ namespace InkTD.Animation
     {
         public override bool Interpolate(AnimatedVal<float> anim, float ms)
         {
-            // A step past End flips the sign of Value - End, which marks the end. The value then
-            // snaps exactly to End, so it never overshoots.
+            // A step past End flips the sign of Value - End, which marks the end, as does a value
+            // already at End. The value then snaps exactly to End, so it never overshoots.
             int prev = Math.Sign(anim.Value - anim.End);
             anim.Value.Value += ms * anim.Speed * prev * -1;
-            if (Math.Sign(anim.Value - anim.End) != prev)
+            if (prev == 0 || Math.Sign(anim.Value - anim.End) != prev)
             {
                 anim.Value.Value = anim.End;
                 return true;
@@ -250,7 +250,7 @@ namespace InkTD.Animation
         {
             int prev = Math.Sign(anim.Value - anim.End);
             anim.Value.Value += ms * anim.Speed * prev * -1;
-            if (Math.Sign(anim.Value - anim.End) != prev)
+            if (prev == 0 || Math.Sign(anim.Value - anim.End) != prev)
             {
                 anim.Value.Value = anim.End;
                 return true;

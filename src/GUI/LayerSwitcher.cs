@@ -29,9 +29,8 @@ namespace InkTD.GUI
         {
             var upPos = position.Value + new Vector2(0, -50);
             var downPos = position.Value + new Vector2(0, 50);
-            // The click rectangles sit xOffset further left than the hover rectangles, which are
-            // centred on the arrow positions without it; the arrows are drawn xOffset left as
-            // well.
+            // The click and hover rectangles sit xOffset left of the arrow positions, where the
+            // arrows are drawn.
             Input.AddMouseAction("ArrowUp",
                new MouseAction(layerUp, new Rectangle((int)upPos.X - 36 - xOffset, (int)upPos.Y - 43, 72, 87)));
 
@@ -39,10 +38,10 @@ namespace InkTD.GUI
 
             // When you Hover up
             Input.AddEnterLeaveAction("MouseOverUp", new MouseAction(() => { hovering = true; hoverIndex = 0; },
-                () => { if (hoverIndex == 0) hovering = false; }, new Rectangle((int)upPos.X - 36, (int)upPos.Y - 43, 72, 87)));
+                () => { if (hoverIndex == 0) hovering = false; }, new Rectangle((int)upPos.X - 36 - xOffset, (int)upPos.Y - 43, 72, 87)));
 
             // When you Hover down
-            Input.AddEnterLeaveAction("MouseOverDown", new MouseAction(() => { hovering = true; hoverIndex = 1; }, () => { if (hoverIndex == 1) hovering = false; }, new Rectangle((int)downPos.X - 36, (int)downPos.Y - 43, 72, 87)));
+            Input.AddEnterLeaveAction("MouseOverDown", new MouseAction(() => { hovering = true; hoverIndex = 1; }, () => { if (hoverIndex == 1) hovering = false; }, new Rectangle((int)downPos.X - 36 - xOffset, (int)downPos.Y - 43, 72, 87)));
 
         }
 

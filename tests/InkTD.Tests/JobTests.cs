@@ -334,6 +334,13 @@ namespace InkTD.Tests
                 Assert.Equal(1, Field<int>(Switcher, "hoverIndex"));
                 Actions("enterActions")["MouseOverDown"].secondaryAction();
 
+                // An enter callback may register another enter/leave action.
+                Input.AddEnterLeaveAction("AddsOne", new MouseAction(() => Input.AddEnterLeaveAction("Added", new MouseAction(() => { }, () => { }, Rectangle.Empty)), () => { }, new Rectangle(-10000, -10000, 20000, 20000)));
+                f.Step(16);
+                Assert.True(Actions("enterActions").ContainsKey("Added"));
+                Input.RemoveLeave("AddsOne");
+                Input.RemoveLeave("Added");
+
                 Assert.Equal(0, LayerManager.visibleLayer);
                 Switcher.layerUp();
                 Assert.False(Field<bool>(Switcher, "switchingLayers"));
@@ -446,6 +453,14 @@ namespace InkTD.Tests
             f.On(() =>
             {
                 List<Keys> keys = (List<Keys>)GameFixture.Get(typeof(Keyboard), "_keys");
+                // A key action may register another for its own key.
+                Input.AddKeyAction(Keys.F1, "AddsOne", () => Input.AddKeyAction(Keys.F1, "Added", () => { }));
+                keys.Add(Keys.F1);
+                f.Step(16);
+                keys.Remove(Keys.F1);
+                f.Step(16);
+                Assert.Contains("Added", ((Dictionary<Keys, Dictionary<string, Action>>)GameFixture.Get(typeof(Input), "keyActions"))[Keys.F1].Keys);
+
                 keys.Add(Keys.Escape);
                 f.Step(16);
                 Assert.False((bool)GameFixture.Get(typeof(Game), "_shouldExit", f.Game));

@@ -49,6 +49,18 @@ namespace InkTD.Tests
             animator.Update(Frame(100));
             Assert.Equal(0f, value.Value);
             Assert.Null(value.Animation);
+
+            // An animation that starts at its end, such as a zero timer, finishes on its first step.
+            bool atEndFinished = false;
+            animator.Add(value, 0.1f, 0f).OnFinish = () => atEndFinished = true;
+            animator.Update(Frame(16));
+            Assert.True(atEndFinished);
+            Assert.Null(value.Animation);
+            RotationAnimator turner = new RotationAnimator();
+            Ref<float> angle = 1f;
+            turner.Add(angle, 0.01f, 1f);
+            turner.Update(Frame(16));
+            Assert.Null(angle.Animation);
         }
 
         [Fact]

@@ -21,6 +21,8 @@ namespace InkTD.Entities.Towers.BuffTowers
             texture = Game1.Images["bufftower"];
 
             turret.texture = Game1.Images["damagebuffturret"];
+            // The turret takes its size from its texture, so it is placed again with the new one.
+            initPosition(p, myPos, size);
             changeColor(GameColors.CornellRed);
         }
 

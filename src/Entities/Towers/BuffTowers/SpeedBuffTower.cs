@@ -19,6 +19,8 @@ namespace InkTD.Entities.Towers.BuffTowers
             effectType = "SpeedBuff";
             texture = Game1.Images["speedbufftower"];
             turret.texture = Game1.Images["speedbuffturret"];
+            // The turret takes its size from its texture, so it is placed again with the new one.
+            initPosition(p, myPos, size);
             DrawColor = GameColors.PurpleHeart;
             radius = SPEED_BUFF_TOWER_RANGE;
         }

@@ -5,11 +5,7 @@ using InkTD.GUI;
 using InkTD.Entities.Projectiles;
 using InkTD.Animation;
 
-#if NETFX_CORE
-namespace MonoGame.Primitives2D
-#else
 namespace InkTD.Entities.Towers
-#endif
 {
     class SpriteTower : TurretedTower
     {

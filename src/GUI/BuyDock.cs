@@ -6,11 +6,7 @@ using InkTD.Entities;
 using InkTD.Entities.Towers;
 using InkTD.Entities.Towers.BuffTowers;
 
-#if NETFX_CORE
-namespace MonoGame.Primitives2D
-#else
 namespace InkTD.GUI
-#endif
 {
     public class BuyDock
     {

@@ -293,16 +293,13 @@ namespace InkTD
         /// </summary>
         public void Draw(SpriteBatch sb, int drawLayer)
         {
-            SpawnPoint sp;
-            foreach (SpawnPoint _sp in spawnList[drawLayer])
+            foreach (SpawnPoint sp in spawnList[drawLayer])
             {
-                sp = _sp;
                 sp.Draw(sb);
             }
 
-            foreach (SpawnPoint _sp in spawnList[drawLayer])
+            foreach (SpawnPoint sp in spawnList[drawLayer])
             {
-                sp = _sp;
                 sp.DrawHealth(sb);
             }
 

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using InkTD;
 using InkTD.Entities;
 using Microsoft.Xna.Framework.Graphics;
-using InkTD;
 using InkTD.GUI;
 
 namespace InkTD
@@ -82,12 +81,12 @@ namespace InkTD
                 // Both bars share the same top-left corner; only the current bar's width shrinks
                 // with health, e.g. 25 * 0.6 = 15 pixels.
                 Rectangle MaxBarRectangle = new Rectangle(
-                    (int)(((Vector2)myPos).X - HEALTHBARSIZE.X / 2f),
-                    (int)(((Vector2)myPos).Y - size.Y / 2f),
+                    (int)(myPos.Value.X - HEALTHBARSIZE.X / 2f),
+                    (int)(myPos.Value.Y - size.Y / 2f),
                     HEALTHBARSIZE.X,
                     HEALTHBARSIZE.Y), CurrentBarRectangle = new Rectangle(
-                    (int)(((Vector2)myPos).X - HEALTHBARSIZE.X / 2f),
-                    (int)(((Vector2)myPos).Y - size.Y / 2f),
+                    (int)(myPos.Value.X - HEALTHBARSIZE.X / 2f),
+                    (int)(myPos.Value.Y - size.Y / 2f),
                     (int)(HEALTHBARSIZE.X * getHealthPercentage()),
                     HEALTHBARSIZE.Y);
 

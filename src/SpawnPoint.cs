@@ -166,10 +166,8 @@ namespace InkTD
             }
 
             // Enemies whose burst still runs stay queued for a later update.
-            foreach (Enemy e in enemiesToKillOff.Keys.ToList())
+            foreach (Enemy toKill in enemiesToKillOff.Keys.ToList())
             {
-
-                Enemy toKill = e;
                 if (toKill.deathParticle.ActiveParticlesCount <= 0)
                 {
                     killEnemy(toKill, enemiesToKillOff[toKill]);

@@ -59,7 +59,7 @@ namespace InkTD
         public static Vector3 getZeroWorldPoint(Vector2 v)
         {
             Surface3D surf = LayerManager.CurrentGrid.Surface;
-            Matrix worldLocation = Matrix.CreateTranslation(new Vector3(surf.quadPosition.X, surf.quadPosition.Y,surf.quadPosition.Z));
+            Matrix worldLocation = Matrix.CreateTranslation(surf.quadPosition);
             Vector3 pos1 = new Vector3(v.X, v.Y, 0);
             Vector3 pos2 = new Vector3(v.X, v.Y, 1);
 
@@ -128,7 +128,7 @@ namespace InkTD
             //hold entity draw
             if (holdEntity != null)
             {
-                holdEntity.Draw((spriteBatch));
+                holdEntity.Draw(spriteBatch);
             }
         }
 

@@ -132,16 +132,16 @@ namespace InkTD.Entities
             Point p;
             for(int i = 0; i < EnemyManager.spawnList[layer].Count; i++)
             {
-                p = ((SpawnPoint)EnemyManager.spawnList[layer][i]).startTile;
+                p = EnemyManager.spawnList[layer][i].startTile;
                 // A Chebyshev distance of 1 selects the eight tiles around the drill, excluding
                 // the drill tile itself.
                 if(Math.Max(Math.Abs(p.X - gridPos.X), Math.Abs(p.Y - gridPos.Y)) == 1)
                 {
                     // Spawners already started are skipped, since the constructor and startGame
                     // can both call this for the same layer.
-                    if(!((SpawnPoint)EnemyManager.spawnList[layer][i]).startSpawning)
+                    if(!EnemyManager.spawnList[layer][i].startSpawning)
                     {
-                        ((SpawnPoint)EnemyManager.spawnList[layer][i]).startSpawningEnemies();
+                        EnemyManager.spawnList[layer][i].startSpawningEnemies();
                     }
                 }
             }

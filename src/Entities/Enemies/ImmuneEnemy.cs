@@ -23,7 +23,7 @@ namespace InkTD.Entities.Enemies
                 this.layer = layer;
                 // Bounds depend on size, so they are built after the random texture is chosen.
                 size = new Vector2(texture.Width, texture.Height);
-                bounds = makeBounds((Vector2)myPos, size);
+                bounds = makeBounds(myPos, size);
                 initHealth(HEALTH);
                 moneyGained = 8;
                 immuneToEffects = true;

@@ -123,7 +123,7 @@ namespace InkTD.Entities.Towers
                 else
                 {
                     Vector2 start = target.myPos.Animation.End - target.myPos.Value;
-                    double rot = (float)Math.Atan2(start.Y, start.X);
+                    float rot = (float)Math.Atan2(start.Y, start.X);
                     // Leading uses the flight time over the current distance, e.g. 300 pixels at
                     // shotSpeed 10 gives 30, times the move speed along the heading.
                     float timeOfFlight = (target.myPos.Value - myPos).Length() / Projectile.shotSpeed;

@@ -25,7 +25,7 @@ namespace InkTD
         SpriteBatch spriteBatch;
         public static Dictionary<string, Texture2D> Images = new Dictionary<string, Texture2D>();
         public static Dictionary<string, SpriteFont> Fonts = new Dictionary<string, SpriteFont>();
-        public static Vector2 screenSize = new Vector2(1024, 768);
+        public static Vector2 screenSize = new Vector2(GAMEWIDTH, GAMEHEIGHT);
         World gameWorld;
         public static Game1 game1;
         InkTD.GUI.BuyDock buyDock;

@@ -83,7 +83,7 @@ namespace InkTD
 
             // Each grid is 15 by 10 and knows its own index.
             for (int i = 0; i < _numLayers; ++i)
-                layers.Add(new Grid(i, 15, 10, gd));
+                layers.Add(new Grid(i, Grid.GRIDWIDTH, Grid.GRIDHEIGHT, gd));
         }
 
         internal void Draw(SpriteBatch spriteBatch, int drawLayer)

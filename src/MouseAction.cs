@@ -11,7 +11,7 @@ namespace InkTD
     {
         public Action action;
         public Action secondaryAction;
-        public Rectangle clickRect = new Rectangle(0, 0, 1024, 768);
+        public Rectangle clickRect = new Rectangle(0, 0, Game1.GAMEWIDTH, Game1.GAMEHEIGHT);
         public bool entered = false;
         public MouseAction(Action _action)
         {

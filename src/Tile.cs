@@ -92,7 +92,7 @@ namespace InkTD
 
             // The surface is 15 by 10 tiles, so 750 by 500 pixels. Y is flipped because world Y
             // grows upward. World (0,0) maps to (375,250), which is tile (7,5).
-            Vector2 surfaceSize = new Vector2((int)(15 * Tile.tileSize.X), (int)(10 * Tile.tileSize.Y));
+            Vector2 surfaceSize = new Vector2((int)(Grid.GRIDWIDTH * Tile.tileSize.X), (int)(Grid.GRIDHEIGHT * Tile.tileSize.Y));
             v.X = surfaceSize.X / 2 + worldPoint.X / 1.33f * surfaceSize.X;
             v.Y = surfaceSize.Y / 2 - worldPoint.Y * surfaceSize.Y;
 

@@ -170,7 +170,7 @@ namespace InkTD.GUI
                     {
                         Point p = Tile.getPointFromVector2(v);
 
-                        if (p.X >= 0 && p.X < 15 && p.Y >= 0 && p.Y < 10 && isBuildable(p, LayerManager.visibleLayer, buyables[i].numLayers))
+                        if (p.X >= 0 && p.X < Grid.GRIDWIDTH && p.Y >= 0 && p.Y < Grid.GRIDHEIGHT && isBuildable(p, LayerManager.visibleLayer, buyables[i].numLayers))
                         {
                             approxCash -= buyables[i].Cost;
 

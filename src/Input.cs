@@ -56,7 +56,7 @@ namespace InkTD
             enterActions.Add(ID, a);
         }
 
-        public static void RemoveLeave(string ID)
+        public static void RemoveEnterLeaveAction(string ID)
         {
             enterActions.Remove(ID);
         }

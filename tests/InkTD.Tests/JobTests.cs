@@ -338,8 +338,8 @@ namespace InkTD.Tests
                 Input.AddEnterLeaveAction("AddsOne", new MouseAction(() => Input.AddEnterLeaveAction("Added", new MouseAction(() => { }, () => { }, Rectangle.Empty)), () => { }, new Rectangle(-10000, -10000, 20000, 20000)));
                 f.Step(16);
                 Assert.True(Actions("enterActions").ContainsKey("Added"));
-                Input.RemoveLeave("AddsOne");
-                Input.RemoveLeave("Added");
+                Input.RemoveEnterLeaveAction("AddsOne");
+                Input.RemoveEnterLeaveAction("Added");
 
                 Assert.Equal(0, LayerManager.visibleLayer);
                 Switcher.layerUp();

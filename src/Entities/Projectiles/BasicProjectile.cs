@@ -4,11 +4,8 @@ namespace InkTD.Entities.Projectiles
 {
     class BasicProjectile : Projectile
     {
-        /// <summary>
-        /// The second argument is passed to the base as the target position, despite its name.
-        /// </summary>
-        public BasicProjectile(Tower t, Vector2 velocity, float _splash, int _damage, string effectType, int layer, float _rotation) :
-            base(t, velocity, _splash, _damage, effectType, layer, _rotation)
+        public BasicProjectile(Tower t, Vector2 _target, float _splash, int _damage, string effectType, int layer, float _rotation) :
+            base(t, _target, _splash, _damage, effectType, layer, _rotation)
         {
             texture = Game1.Images["bullet"];
             DrawColor = GameColors.Black;
